@@ -10,11 +10,7 @@ namespace Monocle
 {
     public class Component { public Entity Entity; }
 
-    public class Hitbox
-    {
-        public float Width, Height;
-        public Hitbox(float width, float height) { Width = width; Height = height; }
-    }
+    public class Hitbox { public float Width, Height; public Hitbox(float width, float height) { Width = width; Height = height; } }
 
     public class Entity
     {
@@ -45,11 +41,7 @@ namespace Monocle
         public void Play(string id) =>
             animation = xml.Elements().Any(a => (string)a.Attribute("id") == id) ? id : throw new KeyNotFoundException(id);
 
-        public void Render()
-        {
-            Vector2 at = Entity.Position + Position;
-            Console.WriteLine($"draw {xml.Name} {animation} at {at.X},{at.Y}");
-        }
+        public void Render() => Console.WriteLine($"draw {xml.Name} {animation} at {Entity.Position.X + Position.X},{Entity.Position.Y + Position.Y}");
     }
 }
 
@@ -57,18 +49,14 @@ namespace Celeste
 {
     public class EntityData { public Vector2 Position; public int Width, Height; }
 
-    public class Player : Entity
-    {
-        public int Dashes;
-        public void CreateSplitParticles() => Console.WriteLine("particles");
-    }
+    public class Player : Entity { public int Dashes; public void CreateSplitParticles() => Console.WriteLine("particles"); }
 
     public class PlayerCollider : Component
     {
         Action<Player> onCollide;
         public PlayerCollider(Action<Player> onCollide) { this.onCollide = onCollide; }
 
-        // How the host reports contact: the player stands inside this entity's hitbox.
+        // How the host reports contact.
         public bool Check(Player player)
         {
             Vector2 at = player.Position - Entity.Position;
@@ -97,9 +85,5 @@ namespace Celeste.Mod
 
 namespace Celeste.Mod.Entities
 {
-    public class CustomEntityAttribute : Attribute
-    {
-        public string[] IDs;
-        public CustomEntityAttribute(params string[] ids) { IDs = ids; }
-    }
+    public class CustomEntityAttribute : Attribute { public string[] IDs; public CustomEntityAttribute(params string[] ids) { IDs = ids; } }
 }
