@@ -17,21 +17,21 @@ namespace TalroRia
             Position = data.Position + offset;
             Collider = new Hitbox(data.Width, data.Height);
             Depth = 100;
-            Remove(Get<Celeste.PlayerCollider>());
-            Add(new Celeste.PlayerCollider(OnCollide));
-            sprite = Celeste.GFX.SpriteBank.Create("LemonDashZone");
+            Remove(Get<PlayerCollider>());
+            Add(new PlayerCollider(OnCollide));
+            sprite = GFX.SpriteBank.Create("LemonDashZone");
             Add(sprite);
             sprite.Play("1");
         }
 
-        protected void OnCollide(Celeste.Player player)
+        protected void OnCollide(Player player)
         {
             // Only at zero, so a player with two dashes keeps both and the effect fires once until
             // the dash is spent again.
             if(player.Dashes == 0)
             {
                 player.Dashes = 1;
-                Celeste.Audio.Play("event:/game/00_prologue/car_down");
+                Audio.Play("event:/game/00_prologue/car_down");
                 player.CreateSplitParticles();
             }
         }

@@ -20,21 +20,21 @@ namespace TalroRia
             Depth = 100;
             // Drops any PlayerCollider already attached so only the handler below fires on
             // contact.
-            Remove(Get<Celeste.PlayerCollider>());
-            Add(new Celeste.PlayerCollider(OnCollide));
-            sprite = Celeste.GFX.SpriteBank.Create("LemonDashZoneCancel");
+            Remove(Get<PlayerCollider>());
+            Add(new PlayerCollider(OnCollide));
+            sprite = GFX.SpriteBank.Create("LemonDashZoneCancel");
             Add(sprite);
             sprite.Play("1");
         }
 
-        protected void OnCollide(Celeste.Player player)
+        protected void OnCollide(Player player)
         {
             // Nothing happens at zero dashes, so standing inside does not replay the sound and
             // particles each frame.
             if(player.Dashes > 0)
             {
                 player.Dashes = 0;
-                Celeste.Audio.Play("event:/game/00_prologue/car_down");
+                Audio.Play("event:/game/00_prologue/car_down");
                 player.CreateSplitParticles();
             }
         }
