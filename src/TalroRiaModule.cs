@@ -5,9 +5,9 @@ namespace TalroRia;
 /// <summary>
 /// Keeps the last constructed module in Instance; the hook overrides are left empty.
 /// </summary>
-public class TalroRiaule : EverestModule {
-    public static TalroRiaule Instance;
-    public TalroRiaule()
+public class TalroRiaModule : EverestModule {
+    public static TalroRiaModule Instance;
+    public TalroRiaModule()
     {
         Instance = this;
     }
